@@ -101,6 +101,7 @@ public class RewardedVideoController : MonoBehaviour
 
                 // Saves after every finished view so the reward persists even if the app closes.
                 CommonMethods.SetPlayerDate(GameConstants.PLAYER_DATA);
+                OnVideoFinished?.Invoke();
                 break;
             case ShowResult.Skipped:
                 CommonMethods.Log("Video was skipped.");

@@ -20,8 +20,7 @@ public class RocketController : MonoBehaviour {
 				
 			} 
 			else {
-				// With no target, this faces the world point (0,0,1), not the forward direction.
-				myRocket.transform.LookAt(Vector3.forward);
+				myRocket.transform.LookAt(myRocket.transform.position + transform.forward);
 				myRocket.GetComponent<Rigidbody>().AddForce(myRocket.transform.forward * Speed);
 			}
 		Rocket rocket = myRocket.gameObject.GetComponent<Rocket>();

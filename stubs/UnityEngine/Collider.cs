@@ -1,0 +1,4 @@
+// Stand-in for Unity's Collider.
+namespace UnityEngine;
+
+public class Collider : Component { }
