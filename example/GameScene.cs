@@ -50,6 +50,7 @@ public class GameScene {
 		launcher.transform.parent = troop.transform;
 		launcher.transform.position = new Vector3(0, 1, 0);
 		launcher.transform.localRotation = Quaternion.identity;
+		// The prefab, an asset: not live in the scene.
 		var rocket = new GameObject("Rocket");
 		rocket.AddComponent<Rigidbody>();
 		rocket.AddComponent<Collider>();
