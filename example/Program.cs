@@ -23,7 +23,6 @@ public class Program {
 		PrintRocket();
 		var prices = scene.prices;
 		Console.WriteLine($"Level 1 costs: damage {prices.GetDamageCost(1)} cash, {prices.GetDamageCostGold(1)} gold; zoom {prices.GetZoomCost(1)} cash, {prices.GetZoomCostGold(1)} gold");
-		Console.WriteLine($"Bullet speeds: pistol {scene.launcher.GetSpeed(GameConstants.BULLETS_TYPE.Bullet_Pistol)}, machine gun {scene.launcher.GetSpeed(GameConstants.BULLETS_TYPE.Bullet_MachinGun)}");
 
 		RunUntil(3);
 		Console.WriteLine($"At {Time.time} s: rotor {scene.rotor.transform.eulerAngles}, icon scale {scene.icon.transform.localScale}, camera {scene.follow.transform.position}");

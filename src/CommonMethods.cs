@@ -9,7 +9,8 @@ public class CommonMethods {
 
 	// Saves the player's data, as JSON, under the game's persistent data folder.
 	public static void SetPlayerDate(PlayerData data) {
-		File.WriteAllText(Path.Combine(Application.persistentDataPath, "PlayerData.json"), JsonUtility.ToJson(data));
+		if (data != null)
+			File.WriteAllText(Path.Combine(Application.persistentDataPath, "PlayerData.json"), JsonUtility.ToJson(data));
 	}
 
 	// The scene's SoundManager, or null where there is none.

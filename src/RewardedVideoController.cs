@@ -83,7 +83,7 @@ public class RewardedVideoController : MonoBehaviour
 					GameConstants.PLAYER_DATA.AddCoins (GameConstants.COINS_PER_VIDEO_AD);
                 }
 
-                if (GameObject.FindObjectOfType<InAppUIManager>())
+                if (GameObject.FindObjectOfType<InAppUIManager>() && GameConstants.PLAYER_DATA != null)
                 {
                     GameObject.FindObjectOfType<InAppUIManager>().setCoinsCount();
                 }
@@ -93,7 +93,7 @@ public class RewardedVideoController : MonoBehaviour
                     GameObject.FindObjectOfType<TroopSelection>().setCoinsCountText(GameConstants.PLAYER_DATA.PlayerCoins);
                 }
 
-                if (GameObject.FindObjectOfType<UIAppearanceScript>())
+                if (GameObject.FindObjectOfType<UIAppearanceScript>() && GameConstants.PLAYER_DATA != null)
 				{GameObject.FindObjectOfType<UIAppearanceScript>().setTotalCoinsText((int)(GameConstants.PLAYER_DATA.PlayerCoins));}
 
                 if (GameObject.FindObjectOfType<GameplayUIManager>() != null)

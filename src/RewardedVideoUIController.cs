@@ -56,4 +56,10 @@ public class RewardedVideoUIController : MonoBehaviour
     {
 
     }
+
+    void OnDestroy()
+    {
+        if (controller)
+            controller.OnVideoFinished -= OnVideoFinishedSuccessfully;
+    }
 }

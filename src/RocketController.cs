@@ -31,7 +31,8 @@ public class RocketController : MonoBehaviour {
 			// The target must have a parent, whose tag is taken.
 			rocket.TargetTag = target.parent.tag;
 		}
-		rocket.source = GetComponentInParent<TroopController>().TargetPoint.transform;
+		if(GetComponentInParent<TroopController>())
+			rocket.source = GetComponentInParent<TroopController>().TargetPoint.transform;
 		
 		// Random.value lies in [0,1], so accuracy works as a hit chance. With 0.9, about nine
 		// shots in ten get the target; otherwise target is not assigned here.
