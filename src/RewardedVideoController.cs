@@ -34,7 +34,7 @@ public class RewardedVideoController : MonoBehaviour
         // before any other setup.
         options = new ShowOptions();
         options.resultCallback = HandleShowResult;
-        IsVideoLoaded = Advertisement.IsReady(zoneId) == true ? true : false;
+        IsVideoLoaded = Advertisement.IsReady(zoneId);
     }
     public bool ShowRVAd()
     {
@@ -52,8 +52,7 @@ public class RewardedVideoController : MonoBehaviour
 
     private void InitUnityAds()
     {
-        string gameId = null;
-        gameId = androidGameId;
+        string gameId = androidGameId;
 
         if (String.IsNullOrEmpty(gameId))
             CommonMethods.Log("Failed to initialize Unity Ads. Game ID is null or empty.");

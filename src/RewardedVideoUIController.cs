@@ -17,7 +17,7 @@ public class RewardedVideoUIController : MonoBehaviour
         // The field default is replaced by the shared constant so the label matches the amount
         // actually granted.
         CoinsPerAd = GameConstants.COINS_PER_VIDEO_AD;
-		controller = GameObject.FindObjectOfType (typeof(RewardedVideoController)) as RewardedVideoController;
+		controller = GameObject.FindObjectOfType<RewardedVideoController>();
 		if (controller) {
 			// Registered only when a controller exists in the scene; otherwise the button's press
 			// will fail on a null controller.
@@ -29,7 +29,7 @@ public class RewardedVideoUIController : MonoBehaviour
     {
         if (ShowAdButtonText)
         {
-            ShowAdButtonText.text = (CoinsPerAd) + " COINS";
+            ShowAdButtonText.text = CoinsPerAd + " COINS";
         }
     }
 
