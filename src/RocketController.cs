@@ -12,9 +12,9 @@ public class RocketController : MonoBehaviour {
 	public void FireRocket(GameConstants.WeaponType type, Transform target, float damage ,float accuracy) {
 		GameObject myRocket;
 		
-		myRocket = Instantiate(Rocket[0], transform.position, transform.localRotation) as GameObject;
+		myRocket = Instantiate(Rocket[0], transform.position, transform.localRotation);
 			
-			if ((target)) {
+			if (target) {
 				myRocket.transform.LookAt(target);
 				myRocket.GetComponent<Rigidbody>().AddForce(myRocket.transform.forward * Speed);
 				
@@ -23,7 +23,7 @@ public class RocketController : MonoBehaviour {
 				myRocket.transform.LookAt(myRocket.transform.position + transform.forward);
 				myRocket.GetComponent<Rigidbody>().AddForce(myRocket.transform.forward * Speed);
 			}
-		Rocket rocket = myRocket.gameObject.GetComponent<Rocket>();
+		Rocket rocket = myRocket.GetComponent<Rocket>();
 		
 		
 		rocket.damage = damage;

@@ -16,8 +16,6 @@ public class GameObject : Object {
 		Engine.objects.Add(this);
 	}
 
-	public GameObject gameObject => this;
-
 	public void SetActive(bool value) {
 		bool wasActive = activeSelf;
 		activeSelf = value;
