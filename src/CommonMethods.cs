@@ -8,7 +8,7 @@ public class CommonMethods {
 	}
 
 	// Saves the player's data, as JSON, under the game's persistent data folder.
-	public static void SetPlayerDate(PlayerData data) {
+	public static void SetPlayerData(PlayerData data) {
 		if (data != null)
 			File.WriteAllText(Path.Combine(Application.persistentDataPath, "PlayerData.json"), JsonUtility.ToJson(data));
 	}

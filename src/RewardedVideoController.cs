@@ -99,7 +99,7 @@ public class RewardedVideoController : MonoBehaviour
 				{GameObject.FindObjectOfType<GameplayUIManager>().OnCongratulationsplanel();}
 
                 // Saves after every finished view so the reward persists even if the app closes.
-                CommonMethods.SetPlayerDate(GameConstants.PLAYER_DATA);
+                CommonMethods.SetPlayerData(GameConstants.PLAYER_DATA);
                 OnVideoFinished?.Invoke();
                 break;
             case ShowResult.Skipped:
