@@ -4,7 +4,7 @@ public class GameplayUIManager : MonoBehaviour {
 
 	public GameObject CongratulationsPanel;
 
-	public void OnCongratulationsplanel() {
+	public void OnCongratulationsPanel() {
 		CongratulationsPanel.SetActive(true);
 	}
 }

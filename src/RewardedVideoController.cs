@@ -96,7 +96,7 @@ public class RewardedVideoController : MonoBehaviour
 				{GameObject.FindObjectOfType<UIAppearanceScript>().setTotalCoinsText((int)(GameConstants.PLAYER_DATA.PlayerCoins));}
 
                 if (GameObject.FindObjectOfType<GameplayUIManager>() != null)
-				{GameObject.FindObjectOfType<GameplayUIManager>().OnCongratulationsplanel();}
+				{GameObject.FindObjectOfType<GameplayUIManager>().OnCongratulationsPanel();}
 
                 // Saves after every finished view so the reward persists even if the app closes.
                 CommonMethods.SetPlayerData(GameConstants.PLAYER_DATA);
