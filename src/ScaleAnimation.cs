@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ScaleAnimation : MonoBehaviour {
 	
-	private float sc;
+	private float scale;
 	
 	private float offset = -1;
 	
@@ -11,28 +11,28 @@ public class ScaleAnimation : MonoBehaviour {
 	public float limit = 1;
 	// Use this for initialization
 	void Start () {
-		sc = transform.localScale.x;
+		scale = transform.localScale.x;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// X and y move between 1 - limit and 1 + limit at intensity units per second, shrinking
 		// first. Z stays 1.
-		sc = sc + offset * intensity * Time.deltaTime;
+		scale = scale + offset * intensity * Time.deltaTime;
 		
-		if(sc > 1 + limit){
-			sc = 1 + limit;
+		if(scale > 1 + limit){
+			scale = 1 + limit;
 			offset = -1;
 		}
-		else if(sc < 1 - limit ){
-			sc = 1 - limit;
+		else if(scale < 1 - limit ){
+			scale = 1 - limit;
 			 offset = 1;
 		}
 		
-		transform.localScale = new Vector3(sc ,sc,1);
+		transform.localScale = new Vector3(scale ,scale,1);
 	}
 	
 	void OnDisable() {
-		transform.localScale = new Vector3(1 ,1,1);
+		transform.localScale = Vector3.one;
 	}
 }

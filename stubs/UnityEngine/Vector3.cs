@@ -11,6 +11,7 @@ public struct Vector3 {
 
 	public static Vector3 forward => new Vector3(0, 0, 1);
 	public static Vector3 back => new Vector3(0, 0, -1);
+	public static Vector3 one => new Vector3(1, 1, 1);
 	public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
 
 	public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
