@@ -93,7 +93,7 @@ public class RewardedVideoController : MonoBehaviour
                 }
 
                 if (GameObject.FindObjectOfType<UIAppearanceScript>() && GameConstants.PLAYER_DATA != null)
-				{GameObject.FindObjectOfType<UIAppearanceScript>().setTotalCoinsText((int)(GameConstants.PLAYER_DATA.PlayerCoins));}
+				{GameObject.FindObjectOfType<UIAppearanceScript>().setTotalCoinsText((int)GameConstants.PLAYER_DATA.PlayerCoins);}
 
                 if (GameObject.FindObjectOfType<GameplayUIManager>() != null)
 				{GameObject.FindObjectOfType<GameplayUIManager>().OnCongratulationsPanel();}
